@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EnemyCounter : MonoBehaviour
+{
+    public static int enemyLeft;
+}
