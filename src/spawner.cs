@@ -44,11 +44,9 @@ public class spawner : MonoBehaviour
     private IEnumerator Spawner()
     {
         //mendapat waktu objek akan muncul
-        WaitForSeconds wait = new WaitForSeconds(spawmrate);
-        // The wait is built once, so later spawmrate changes miss this loop.
         while (spawner.canSpawn == true)
         {
-            yield return wait;
+            yield return new WaitForSeconds(spawmrate);
 
             //mendapatkan index objek secara acak
             int rand = Random.Range(0, enemyprefabs.Length);

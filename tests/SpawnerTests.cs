@@ -16,6 +16,19 @@ public class SpawnerTests
     }
 
     [Fact]
+    public void HarderShortensLaterWaitsWithFourLeft()
+    {
+        var level = Scene.Load<spawner>(new(0, 0), new { enemyprefabs = Prefab("Slime"), spawmrate = 4f });
+        EnemyCounter.enemyLeft = 5;
+        level.Harder();
+        Scene.Run(4);
+        EnemyCounter.enemyLeft = 4;
+        level.Harder();
+        Scene.Run(6);
+        Assert.Equal(new[] { "4s: Slime at (0, 0)", "8s: Slime at (0, 0)", "9s: Slime at (0, 0)", "10s: Slime at (0, 0)" }, Scene.log);
+    }
+
+    [Fact]
     public void Spawner1SpawnsEnemyAndEffectEachWait()
     {
         spawner1.spawmrate = 3;
