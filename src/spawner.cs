@@ -44,15 +44,14 @@ public class spawner : MonoBehaviour
     private IEnumerator Spawner()
     {
         //mendapat waktu objek akan muncul
+        yield return new WaitForSeconds(spawmrate);
         while (spawner.canSpawn == true)
         {
-            yield return new WaitForSeconds(spawmrate);
-
             //mendapatkan index objek secara acak
             int rand = Random.Range(0, enemyprefabs.Length);
             //menampilkan objek berdasarkan array index's
             Instantiate(enemyprefabs[rand], transform.position, Quaternion.identity);
-
+            yield return new WaitForSeconds(spawmrate);
         }
 
     }

@@ -22,16 +22,15 @@ public class spawner1 : MonoBehaviour
     {
         //mendapat waktu objek akan muncul
         WaitForSeconds wait = new WaitForSeconds(spawmrate);
-        // Checked before the wait, so one more enemy can appear after canSpawn turns false.
+        yield return wait;
         while (spawner1.canSpawn == true)
         {
-            yield return wait;
-
             //mendapatkan index objek secara acak
             int rand = Random.Range(0, enemyprefabs.Length);
             //menampilkan objek berdasarkan array index's
             Instantiate(enemyprefabs[rand], transform.position, Quaternion.identity);
             Instantiate(effect, transform.position, Quaternion.identity);
+            yield return wait;
         }
 
     }

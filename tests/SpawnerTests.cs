@@ -12,6 +12,8 @@ public class SpawnerTests
     {
         Scene.Load<spawner>(new(2, 3), new { enemyprefabs = Prefab("Slime"), spawmrate = 2f });
         Scene.Run(5);
+        spawner.canSpawn = false;
+        Scene.Run(10);
         Assert.Equal(new[] { "2s: Slime at (2, 3)", "4s: Slime at (2, 3)" }, Scene.log);
     }
 
@@ -34,6 +36,8 @@ public class SpawnerTests
         spawner1.spawmrate = 3;
         Scene.Load<spawner1>(new(-1, 5), new { enemyprefabs = Prefab("Bat"), effect = new GameObject { name = "Smoke" } });
         Scene.Run(7);
+        spawner1.canSpawn = false;
+        Scene.Run(10);
         Assert.Equal(new[] { "3s: Bat at (-1, 5)", "3s: Smoke at (-1, 5)", "6s: Bat at (-1, 5)", "6s: Smoke at (-1, 5)" }, Scene.log);
     }
 }
